@@ -44,7 +44,7 @@ namespace example
             IScreenObjectLauncher IHandler = null;
             IDataBroker IDBroker = null;
             string sControlID = args[1], sEventName = args[2], sTabName = args[3], sEventDetails = "", sTargetURL;
-            string sLinkID = "link_" + sControlID, sDataItemName = sControlID, sValue = "value", sVariable = sControlID, sServiceName;
+            string sLinkID = "link_" + sControlID, sDataItemName = sControlID, sValue = "value", sVariable = sControlID;
             long nInstance = 1;
             bool bServiceResult = true;
 
@@ -92,31 +92,23 @@ namespace example
 
             Show("PreProcess1_Start", callout.PreProcess1_Start(ref htContextItems), htContextItems);
             Show("PreProcess1", ilbo.PreProcess1());
-            sServiceName = "PreProcess1";
-            Show("ExecuteService_Start", callout.ExecuteService_Start(ref sServiceName), sServiceName);
-            Show("ExecuteService_End", callout.ExecuteService_End(ref sServiceName), sServiceName);
+            ExecuteService(callout, "PreProcess1");
             Show("PreProcess1_End", callout.PreProcess1_End(ref htContextItems), htContextItems);
             Show("PreProcess2_Start", callout.PreProcess2_Start(ref htContextItems), htContextItems);
             Show("PreProcess2", ilbo.PreProcess2());
-            sServiceName = "PreProcess2";
-            Show("ExecuteService_Start", callout.ExecuteService_Start(ref sServiceName), sServiceName);
-            Show("ExecuteService_End", callout.ExecuteService_End(ref sServiceName), sServiceName);
+            ExecuteService(callout, "PreProcess2");
             Show("PreProcess2_After_ExecuteService", callout.PreProcess2_After_ExecuteService(ref htContextItems), htContextItems);
             Show("PreProcess2_End", callout.PreProcess2_End(ref htContextItems), htContextItems);
             Show("PreProcess3_Start", callout.PreProcess3_Start(ref htContextItems), htContextItems);
             Show("PreProcess3", ilbo.PreProcess3());
-            sServiceName = "PreProcess3";
-            Show("ExecuteService_Start", callout.ExecuteService_Start(ref sServiceName), sServiceName);
-            Show("ExecuteService_End", callout.ExecuteService_End(ref sServiceName), sServiceName);
+            ExecuteService(callout, "PreProcess3");
             Show("PreProcess3_After_ExecuteService", callout.PreProcess3_After_ExecuteService(ref htContextItems), htContextItems);
             Show("PreProcess3_End", callout.PreProcess3_End(ref htContextItems), htContextItems);
 
             Show("PerformTask_Start", callout.PerformTask_Start(sControlID, sEventName, sEventDetails, out sTargetURL, ref htContextItems), sControlID, sEventName, sEventDetails, new Out { sTargetURL = sTargetURL }, htContextItems);
             Show("PerformTask_After_Context", callout.PerformTask_After_Context(sControlID, sEventName, sEventDetails, out sTargetURL, ref htContextItems, ref ISMContext, ref ISManager, ref IMsg, ref IHandler, ref IDBroker), sControlID, sEventName, sEventDetails, new Out { sTargetURL = sTargetURL }, htContextItems);
             Show("PerformTask_Before_ExecuteService", callout.PerformTask_Before_ExecuteService(sControlID, sEventName, sEventDetails, out sTargetURL, ref htContextItems, ref ISMContext, ref ISManager, ref IMsg, ref IHandler, ref IDBroker), sControlID, sEventName, sEventDetails, new Out { sTargetURL = sTargetURL }, htContextItems);
-            sServiceName = sEventName;
-            Show("ExecuteService_Start", callout.ExecuteService_Start(ref sServiceName), sServiceName);
-            Show("ExecuteService_End", callout.ExecuteService_End(ref sServiceName), sServiceName);
+            ExecuteService(callout, sEventName);
             Show("PerformTask_After_ExecuteService", callout.PerformTask_After_ExecuteService(sControlID, sEventName, sEventDetails, out sTargetURL, ref htContextItems, ref ISMContext, ref ISManager, ref IMsg, ref IHandler, ref IDBroker, ref bServiceResult), sControlID, sEventName, sEventDetails, new Out { sTargetURL = sTargetURL }, htContextItems, bServiceResult);
             Show("PerformTask", ilbo.PerformTask(sControlID, sEventName, sEventDetails, out sTargetURL), sControlID, sEventName, sEventDetails, new Out { sTargetURL = sTargetURL });
             Show("PerformTask_End", callout.PerformTask_End(sControlID, sEventName, sEventDetails, out sTargetURL, ref htContextItems, ref ISMContext, ref ISManager, ref IMsg, ref IHandler, ref IDBroker, ref bServiceResult), sControlID, sEventName, sEventDetails, new Out { sTargetURL = sTargetURL }, htContextItems, bServiceResult);
@@ -177,6 +169,12 @@ namespace example
             SessionStateUtility.AddHttpSessionStateToContext(httpContext, new HttpSessionStateContainer("example", new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
             httpContext.Session["SessionManager"] = sessionManager;
             HttpContext.Current = httpContext;
+        }
+
+        static void ExecuteService(IIlboCallOut callout, string sServiceName)
+        {
+            Show("ExecuteService_Start", callout.ExecuteService_Start(ref sServiceName), sServiceName);
+            Show("ExecuteService_End", callout.ExecuteService_End(ref sServiceName), sServiceName);
         }
 
         static void Show(string sCall, object oResult, params object[] args)

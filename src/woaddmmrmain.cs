@@ -1227,10 +1227,10 @@ namespace woaddmmr_
                 // "SessionManager" key. This needs a live request with session state, and the cast
                 // fails if that entry holds another type.
                 ISessionManager ISManager = (ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
-                IMessage abc = ISManager.GetMessageObject();
+                IMessage IMsg = ISManager.GetMessageObject();
                 // The trailing arguments are fixed for every message this class records, so all
                 // callout errors are added the same way.
-                abc.AddMessage(sErrNumber, sErrMessage, sMethod, string.Empty, "5");
+                IMsg.AddMessage(sErrNumber, sErrMessage, sMethod, string.Empty, "5");
             }
             catch (Exception)
             {
